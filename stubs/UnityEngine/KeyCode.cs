@@ -1,0 +1,6 @@
+// Stand-in for Unity's KeyCode.
+namespace UnityEngine {
+	public enum KeyCode {
+		F = 102
+	}
+}

@@ -1,0 +1,5 @@
+// Stand-in for Unity's Material.
+namespace UnityEngine {
+	public class Material : Object {
+	}
+}

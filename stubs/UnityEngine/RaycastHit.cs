@@ -1,0 +1,6 @@
+// Stand-in for Unity's RaycastHit.
+namespace UnityEngine {
+	public struct RaycastHit {
+		public Collider collider { get; internal set; }
+	}
+}
