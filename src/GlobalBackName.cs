@@ -1,0 +1,6 @@
+/// <summary>
+/// The scene that choosemission.back() returns to.
+/// </summary>
+public class GlobalBackName {
+	public static string name = "choosegun";
+}
