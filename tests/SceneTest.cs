@@ -1,0 +1,36 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using Xunit;
+
+[assembly: CollectionBehavior (DisableTestParallelization = true)]
+
+/// <summary>
+/// The base of every test: a cleared engine stand-in and zeroed counters, and a few ways to build
+/// and run a scene as the host does.
+/// </summary>
+public abstract class SceneTest {
+	protected SceneTest () {
+		Engine.Clear ();
+		board.killed = board.headkilled = board.innocent = board.innocent2 = 0;
+	}
+
+	protected static T Add<T> (string name) where T : Component, new() {
+		return new GameObject (name).AddComponent<T> ();
+	}
+
+	protected static GameObject Tagged (string name, string tag, Vector3 position) {
+		GameObject g = new GameObject (name);
+		g.tag = tag;
+		g.transform.position = position;
+		return g;
+	}
+
+	protected static void Frames (int count, float dt = 0.02f) {
+		for (int i = 0; i < count; i++)
+			Engine.RunFrame (dt);
+	}
+
+	protected static string SceneName {
+		get { return SceneManager.GetActiveScene ().name; }
+	}
+}
