@@ -25,6 +25,21 @@ public abstract class SceneTest {
 		return g;
 	}
 
+	/// <summary>A bullet with a Rigidbody flying from from towards to at 50 units a second.</summary>
+	protected static GameObject Bullet (string tag, Vector3 from, Vector3 to) {
+		GameObject bullet = Tagged ("bullet", tag, from);
+		bullet.AddComponent<Rigidbody> ().velocity = (to - from).normalized * 50;
+		return bullet;
+	}
+
+	/// <summary>A citizen as the scripts expect one: animated, with Wander_Girl.</summary>
+	protected static GameObject Citizen (Vector3 position) {
+		GameObject citizen = Tagged ("citizen", "citizen", position);
+		citizen.AddComponent<Animation> ();
+		citizen.AddComponent<Wander_Girl> ();
+		return citizen;
+	}
+
 	protected static void Frames (int count, float dt = 0.02f) {
 		for (int i = 0; i < count; i++)
 			Engine.RunFrame (dt);
