@@ -71,7 +71,7 @@ public class Car1 : MonoBehaviour
     path   = new List<Transform>();
      for(int i=0;i<AINodes.Length;i++)
      {
-        if(AINodes[i]!=transform)
+        if(AINodes[i]!=pathGroup)
      path.Add(AINodes[i]);
      }
   
