@@ -40,6 +40,10 @@ public abstract class SceneTest {
 		return citizen;
 	}
 
+	protected static void Near (Vector3 expected, Vector3 actual) {
+		Assert.True (Vector3.Distance (expected, actual) < 1e-3f, expected + " expected, " + actual + " found");
+	}
+
 	protected static void Frames (int count, float dt = 0.02f) {
 		for (int i = 0; i < count; i++)
 			Engine.RunFrame (dt);
