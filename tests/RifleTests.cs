@@ -9,6 +9,7 @@ public class RifleTests : SceneTest {
 		GameObject camera = Tagged ("Main Camera", "MainCamera", Vector3.zero);
 		camera.AddComponent<Camera> ();
 		camera.AddComponent<AudioSource> ();
+		camera.AddComponent<swapgun> ();
 		runbullet rifle = camera.AddComponent<runbullet> ();
 		rifle.projectile = Prefab ("missbullet");
 		rifle.lastprojectile = Prefab ("hitbullet");
@@ -39,6 +40,7 @@ public class RifleTests : SceneTest {
 	public void AnAimedShotStopsEveryoneAndSendsTheLastBullet () {
 		runbullet rifle = Rifle (0, 2);
 		GameObject enemy = Walker ("enemy", "enemy", new Vector3 (0, 0, 20));
+		enemy.AddComponent<enemydeath> ();
 		GameObject body = Walker ("psyco", "Untagged", new Vector3 (8, 0, 20));
 		Tagged ("head", "head", new Vector3 (8, 1, 20)).transform.parent = body.transform;
 		GameObject citizen = Citizen (new Vector3 (-8, 0, 10));
@@ -56,6 +58,7 @@ public class RifleTests : SceneTest {
 		Assert.Equal (new Vector3 (0, 0, 7000), GameObject.Find ("hitbullet(Clone)").GetComponent<Rigidbody> ().velocity);
 		Assert.Null (GameObject.Find ("missbullet(Clone)"));
 		Frames (55);
+		Assert.True (enemy.GetComponent<Animation> ().IsPlaying ("death"));
 		Assert.Equal (frozenAt, terraceguy.transform.position);
 		Assert.False (runbullet.locked);
 	}
