@@ -19,6 +19,15 @@ public class PeopleTests : SceneTest {
 		return part;
 	}
 
+	/// <summary>A hostage, a terrorist's hostage and an agent, each playing death on its body.</summary>
+	static GameObject[] Hostages (Vector3 hostageAt, Vector3 terroristAt, Vector3 agentAt) {
+		GameObject[] parts = { Held (hostageAt), Held (terroristAt), Held (agentAt) };
+		parts [0].AddComponent<hostage> ().hostplayer = parts [0].transform.parent.gameObject;
+		parts [1].AddComponent<terroristhostage> ().hostplayer = parts [1].transform.parent.gameObject;
+		parts [2].AddComponent<agent> ().hostplayer = parts [2].transform.parent.gameObject;
+		return parts;
+	}
+
 	static GameObject Madguy (Vector3 position) {
 		GameObject madguy = Tagged ("madguy", "madguy", position);
 		madguy.transform.parent = new GameObject ("madguy body").transform;
@@ -51,12 +60,8 @@ public class PeopleTests : SceneTest {
 	[Fact]
 	public void HitHostagesDieAndTakeTheirCaptorsAlong () {
 		GameObject madguy = Madguy (new Vector3 (0, 0, -20));
-		GameObject held = Held (new Vector3 (0, 0, 5));
-		held.AddComponent<hostage> ().hostplayer = held.transform.parent.gameObject;
-		GameObject terrorist = Held (new Vector3 (5, 0, 5));
-		terrorist.AddComponent<terroristhostage> ().hostplayer = terrorist.transform.parent.gameObject;
-		GameObject agentPart = Held (new Vector3 (-5, 0, 5));
-		agentPart.AddComponent<agent> ().hostplayer = agentPart.transform.parent.gameObject;
+		GameObject[] parts = Hostages (new Vector3 (0, 0, 5), new Vector3 (5, 0, 5), new Vector3 (-5, 0, 5));
+		GameObject held = parts [0], terrorist = parts [1], agentPart = parts [2];
 		Bullet ("playerbullet", Vector3.zero, held.transform.position);
 		Bullet ("enemybull", Vector3.zero, terrorist.transform.position);
 		Bullet ("enemybull", Vector3.zero, agentPart.transform.position);
@@ -74,12 +79,8 @@ public class PeopleTests : SceneTest {
 	[Fact]
 	public void UnhitHostagesDieOnTheirOwnAndTheAgentStopsAtTheMadguy () {
 		Madguy (new Vector3 (0, 0, 6));
-		GameObject held = Held (new Vector3 (20, 0, 0));
-		held.AddComponent<hostage> ().hostplayer = held.transform.parent.gameObject;
-		GameObject terrorist = Held (new Vector3 (-20, 0, 0));
-		terrorist.AddComponent<terroristhostage> ().hostplayer = terrorist.transform.parent.gameObject;
-		GameObject agentPart = Held (Vector3.zero);
-		agentPart.AddComponent<agent> ().hostplayer = agentPart.transform.parent.gameObject;
+		GameObject[] parts = Hostages (new Vector3 (20, 0, 0), new Vector3 (-20, 0, 0), Vector3.zero);
+		GameObject held = parts [0], terrorist = parts [1], agentPart = parts [2];
 		agentai walker = agentPart.transform.parent.gameObject.AddComponent<agentai> ();
 		walker.childmesh = agentPart;
 		walker.speed = 1;
