@@ -45,9 +45,7 @@ namespace UnityEngine {
 		public T[] GetComponentsInChildren<T> () {
 			List<T> found = new List<T> ();
 			foreach (GameObject g in Engine.Tree (this))
-				foreach (Component component in g.components)
-					if (!component.destroyed && component is T match)
-						found.Add (match);
+				found.AddRange (g.GetComponentsOf<T> ());
 			return found.ToArray ();
 		}
 
@@ -57,7 +55,7 @@ namespace UnityEngine {
 				Engine.Call (script, methodName);
 		}
 
-		internal List<T> GetComponentsOf<T> () where T : Component {
+		internal List<T> GetComponentsOf<T> () {
 			List<T> found = new List<T> ();
 			foreach (Component component in components)
 				if (!component.destroyed && component is T match)
