@@ -4,7 +4,5 @@ namespace UnityEngine {
 		internal string sceneName;
 
 		public bool allowSceneActivation { get; set; } = true;
-
-		public bool isDone { get; internal set; }
 	}
 }

@@ -9,27 +9,6 @@ namespace UnityEngine {
 			this.y = y;
 		}
 
-		public static Vector2 operator + (Vector2 a, Vector2 b) {
-			return new Vector2 (a.x + b.x, a.y + b.y);
-		}
-
-		public static Vector2 operator - (Vector2 a, Vector2 b) {
-			return new Vector2 (a.x - b.x, a.y - b.y);
-		}
-
-		public static Vector2 operator * (Vector2 a, float d) {
-			return new Vector2 (a.x * d, a.y * d);
-		}
-
-		public static bool operator == (Vector2 a, Vector2 b) {
-			Vector2 d = a - b;
-			return d.x * d.x + d.y * d.y < 9.99999944E-11f;
-		}
-
-		public static bool operator != (Vector2 a, Vector2 b) {
-			return !(a == b);
-		}
-
 		public override bool Equals (object other) {
 			return other is Vector2 v && x == v.x && y == v.y;
 		}
