@@ -39,8 +39,10 @@ public class rotateobject : MonoBehaviour
 		{
 			if (Input.GetTouch (0).phase == TouchPhase.Moved) 
 			{
-				// Drags that start over the on-screen controls do not aim.
-				if (!(myRect.Contains(e.mousePosition))&&!(myRect1.Contains(e1.mousePosition))) 
+				// Drags over the on-screen controls do not aim. Touch positions start at the bottom
+				// left, so y is flipped into the rects' GUI space.
+				Vector2 touchPos = new Vector2 (Input.GetTouch (0).position.x, Screen.height - Input.GetTouch (0).position.y);
+				if (!(myRect.Contains(touchPos))&&!(myRect1.Contains(touchPos))) 
 				{
 					Touch tb = Input.GetTouch (0);
 					Vector2 delt = (Input.GetTouch (0)).deltaPosition;

@@ -27,14 +27,13 @@ public class AimingTests : SceneTest {
 	public void ADragOutsideTheControlsTurnsTheRifle () {
 		rotateobject rifle = Add<rotateobject> ("rifle");
 		rifle.maincamera = Add<Camera> ("Main Camera");
-		Event.current.mousePosition = new Vector2 (960, 300);
-		Input.SetTouches (new Touch { phase = TouchPhase.Moved, deltaPosition = new Vector2 (10, 0) });
+		Input.SetTouches (new Touch { phase = TouchPhase.Moved, position = new Vector2 (1500, 700), deltaPosition = new Vector2 (10, 0) });
 		Frames (1);
 		Assert.Equal (6, rifle.transform.localEulerAngles.y, 3);
 		rifle.maincamera.fieldOfView = 30;
 		Frames (1);
 		Assert.Equal (6.6, rifle.transform.localEulerAngles.y, 3);
-		Event.current.mousePosition = new Vector2 (100, 300);
+		Input.SetTouches (new Touch { phase = TouchPhase.Moved, position = new Vector2 (1500, 300), deltaPosition = new Vector2 (10, 0) });
 		Frames (1);
 		Assert.Equal (6.6, rifle.transform.localEulerAngles.y, 3);
 		rifle.maincamera.fieldOfView = 60;
