@@ -155,8 +155,7 @@ public class runbullet : MonoBehaviour
 		// use the latest frame's value.
 		direction = base.transform.TransformDirection(Vector3.forward);
 		Debug.DrawRay(base.transform.position, direction * 1000f, Color.green);
-		// When the ray hits nothing within 1000 units, target keeps its previous value instead of
-		// being reset.
+		// When the ray hits nothing within 1000 units, nothing is aimed at.
 		if (Physics.Raycast(base.transform.position, direction, out hit, 1000f))
 		{
             if (hit.collider.gameObject.tag == "enemy" || 
@@ -172,6 +171,10 @@ public class runbullet : MonoBehaviour
 				target = false;
 				Debug.DrawRay(base.transform.position, direction * 10000f, Color.green);
 			}
+		}
+		else
+		{
+			target = false;
 		}
 		// Called on every frame the key is held. The FireTime gate in firebullet limits this to
 		// one shot per second.

@@ -66,12 +66,14 @@ public class RifleTests : SceneTest {
 	[Fact]
 	public void AShotOffTargetSendsEveryoneRunning () {
 		runbullet rifle = Rifle (0, 2);
-		GameObject enemy = Walker ("enemy", "enemy", new Vector3 (5, 0, 20));
+		GameObject enemy = Walker ("enemy", "enemy", new Vector3 (0, 0, 20));
 		GameObject mrx = Walker ("mrx", "mrx", new Vector3 (-5, 0, 20));
 		GameObject politician = Citizen (new Vector3 (8, 0, 10));
 		politician.tag = "politician";
 		GameObject citizen = Citizen (new Vector3 (-8, 0, 10));
 		politician.GetComponent<Wander_Girl> ().enabled = citizen.GetComponent<Wander_Girl> ().enabled = false;
+		Frames (1);
+		enemy.transform.position = new Vector3 (5, 0, 20);
 		Frames (1);
 		rifle.firebullet ();
 		Assert.False (runbullet.locked);
