@@ -59,6 +59,7 @@ public class zoomsniper : MonoBehaviour {
 	}
 	public void pause(){
 		// Reloads playarea, the same as restart.
+		Time.timeScale = 1.0f;
 		Application.LoadLevel ("playarea");
 	}
 	public void pausebt(){
@@ -85,9 +86,11 @@ public class zoomsniper : MonoBehaviour {
 		}
 	}
 	public void restart(){
+		Time.timeScale = 1.0f;
 		Application.LoadLevel ("playarea");
 	}
 	public void quit(){
+		Time.timeScale = 1.0f;
 		Application.LoadLevel ("splash");
 	}
 	public void stopbg(){

@@ -60,11 +60,16 @@ public class ZoomSniperTests : SceneTest {
 		sniper.restart ();
 		Frames (1);
 		Assert.Equal ("playarea", SceneName);
+		Assert.Equal (1, Time.timeScale);
+		sniper.pausebt ();
 		sniper.quit ();
 		Frames (1);
 		Assert.Equal ("splash", SceneName);
+		Assert.Equal (1, Time.timeScale);
+		sniper.pausebt ();
 		sniper.pause ();
 		Frames (1);
 		Assert.Equal ("playarea", SceneName);
+		Assert.Equal (1, Time.timeScale);
 	}
 }
