@@ -6,7 +6,8 @@ public class agentai : MonoBehaviour
 
  Transform madguy;
  public Vector3 movement= Vector3.forward;
- float dist;
+ // No madguy seen yet counts as out of reach.
+ float dist=float.MaxValue;
  public float speed=0.3f;
  public GameObject childmesh;
  

@@ -78,13 +78,15 @@ public class PeopleTests : SceneTest {
 
 	[Fact]
 	public void UnhitHostagesDieOnTheirOwnAndTheAgentStopsAtTheMadguy () {
-		Madguy (new Vector3 (0, 0, 6));
 		GameObject[] parts = Hostages (new Vector3 (20, 0, 0), new Vector3 (-20, 0, 0), Vector3.zero);
 		GameObject held = parts [0], terrorist = parts [1], agentPart = parts [2];
 		agentai walker = agentPart.transform.parent.gameObject.AddComponent<agentai> ();
 		walker.childmesh = agentPart;
 		walker.speed = 1;
-		Frames (150);
+		Frames (50);
+		Assert.True (walker.enabled);
+		Madguy (new Vector3 (0, 0, 6));
+		Frames (100);
 		Assert.False (walker.enabled);
 		Assert.True (walker.GetComponent<Animation> ().IsPlaying ("idle"));
 		Assert.InRange (walker.transform.position.z, 2f, 2.1f);
