@@ -40,9 +40,9 @@ public class choosemission : MonoBehaviour {
 		cointxt2.text = string.Empty+PlayerPrefs.GetInt ("totalcoin");
 		SetLockEvevry ();
 		SetLockEvevry2 ();
-		// The second map opens only when Level_3_Star equals exactly 1. Any other saved value
-		// leaves its button, lock and image as set in the scene.
-		if (PlayerPrefs.GetInt ("Level_3_Star") == 1) {
+		// The second map opens once level 3 has any stars. Otherwise its button, lock and image
+		// stay as set in the scene.
+		if (PlayerPrefs.GetInt ("Level_3_Star") > 0) {
 			this.map2bt.enabled = true;
 			this.map2lock.enabled = false;
 			this.map2img.enabled = true;

@@ -52,12 +52,11 @@ public class MissionMenuTests : SceneTest {
 		}
 		for (int i = 0; i < 9; i++)
 			Assert.Equal (i == 1, menu.lvl_bt1 [i].enabled && !menu.LockImg1 [i].enabled);
-		Assert.False (menu.map2bt.enabled);
+		Assert.True (menu.map2bt.enabled && menu.map2img.enabled && !menu.map2lock.enabled);
 
 		Engine.Clear ();
-		PlayerPrefs.SetInt ("Level_3_Star", 1);
 		menu = Menu ();
-		Assert.True (menu.map2bt.enabled && menu.map2img.enabled && !menu.map2lock.enabled);
+		Assert.False (menu.map2bt.enabled || menu.map2img.enabled || !menu.map2lock.enabled);
 	}
 
 	[Fact]
