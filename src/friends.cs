@@ -8,6 +8,7 @@ using System.Collections;
 public class friends : MonoBehaviour
 {
 		public GameObject frnd;
+		bool counted;
 		// Use this for initialization
 		void Start ()
 		{
@@ -44,8 +45,12 @@ public class friends : MonoBehaviour
 
 		IEnumerator deathdelay ()
 		{
-				// The kill is counted at once, before the wait, unlike enemydeath.
-				board.killed += 1;
+				// The kill is counted at once, before the wait, unlike enemydeath, and only for the
+				// first hit.
+				if (!counted) {
+						counted = true;
+						board.killed += 1;
+				}
 				yield return new WaitForSeconds (3.0f);
 				// frnd must have a parent. Its whole parent hierarchy is destroyed, frnd included.
 				Destroy (frnd.transform.parent.gameObject);

@@ -53,6 +53,9 @@ public class KillTests : SceneTest {
 		Assert.True (citizen.GetComponent<Wander_Girl> ().enabled && citizen.GetComponent<Animation> ().isPlaying);
 		Assert.True (gunSound.isPlaying);
 		Assert.Equal (1, board.killed);
+		Bullet ("playerbullet", Vector3.zero, friend.transform.position);
+		Frames (10);
+		Assert.Equal (1, board.killed);
 		Frames (150);
 		Assert.Equal (2, board.killed);
 		Assert.True (enemy == null && friend == null && GameObject.Find ("friend root") == null);
