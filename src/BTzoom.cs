@@ -7,7 +7,7 @@ using UnityEngine.SceneManagement;
 
 public class BTzoom : MonoBehaviour {
 	/// <summary>
-	/// Static, so it is shared by every BTzoom and keeps its value when a scene is reloaded.
+	/// Static, so it is shared by every BTzoom. Start clears it, as it resets the cameras to 60.
 	/// </summary>
 	public static bool zoomOn = false;
 
@@ -34,6 +34,7 @@ public class BTzoom : MonoBehaviour {
 
 	void Start () {
 
+		zoomOn = false;
 		NormalCam.enabled = true;
 		NormalCam.fieldOfView = 60.0f;
 		BuletFolowCam.fieldOfView = 60.0f;
