@@ -15,6 +15,7 @@ public class magicianai : MonoBehaviour {
 		// A momentai speed of exactly 3 stops this attack.
 		if (this.GetComponent<momentai>().speed == 3){
 			this.enabled = false;
+			return;
 		}
 		if(dis > 0.4f){
 			this.transform.position = Vector3.MoveTowards(this.transform.position,magician.position,Time.deltaTime*speed);
