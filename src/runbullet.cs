@@ -356,7 +356,7 @@ public class runbullet : MonoBehaviour
     private IEnumerator MilanNormalfailed()
 	{
 		enemy = GameObject.FindWithTag("enemy");
-		if ((bool)enemy)
+		if (enemy)
 		{
 			// -Vector3.back equals Vector3.forward, so the enemy is sent running forward at speed
 			// 3.
@@ -368,7 +368,7 @@ public class runbullet : MonoBehaviour
 		for (int i = 0; i < array.Length; i++)
 		{
 			GameObject gameObject = array[i];
-			if ((bool)gameObject.GetComponent<Wander_Girl>())
+			if (gameObject.GetComponent<Wander_Girl>())
 			{
 				gameObject.GetComponent<Wander_Girl>().enabled = true;
 				gameObject.GetComponent<Animation>().Play("run");
@@ -379,7 +379,7 @@ public class runbullet : MonoBehaviour
 		for (int i = 0; i < array2.Length; i++)
 		{
 			GameObject gameObject2 = array2[i];
-			if ((bool)gameObject2.GetComponent<Wander_Girl>())
+			if (gameObject2.GetComponent<Wander_Girl>())
 			{
 				gameObject2.GetComponent<Wander_Girl>().enabled = true;
 				gameObject2.GetComponent<Animation>().Play("run");
@@ -388,7 +388,7 @@ public class runbullet : MonoBehaviour
 		}
 		StartCoroutine("waitdelayfailed");
 		PlayAudioClip(soundFire2, base.transform.position, 0.7f);
-		Rigidbody rigidbody = UnityEngine.Object.Instantiate(projectile, base.transform.position, base.transform.rotation) as Rigidbody;
+		Rigidbody rigidbody = UnityEngine.Object.Instantiate(projectile, base.transform.position, base.transform.rotation);
 		// A field of view below 60 is taken as zoomed in. The camera jumps up 1 unit for 0.1
 		// seconds as a kick and is then moved back down.
 		if (mainplayer.GetComponent<Camera>().fieldOfView < 60f)
@@ -407,14 +407,14 @@ public class runbullet : MonoBehaviour
 	private IEnumerator MilanNormal()
 	{
 		enemy = GameObject.FindWithTag("enemy");
-		if ((bool)enemy)
+		if (enemy)
 		{
 			enemy.GetComponent<momentai>().movement = -Vector3.back;
 			enemy.GetComponent<momentai>().speed = 3f;
 			enemy.GetComponent<Animation>().Play("run");
 		}
 		GameObject Mrx = GameObject.FindWithTag("mrx");
-		if ((bool)Mrx)
+		if (Mrx)
 		{
 			Mrx.GetComponent<momentai>().speed = 3f;
 			Mrx.GetComponent<Animation>().Play("run");
@@ -423,7 +423,7 @@ public class runbullet : MonoBehaviour
 		for (int i = 0; i < array.Length; i++)
 		{
 			GameObject gameObject = array[i];
-			if ((bool)gameObject.GetComponent<Wander_Girl>())
+			if (gameObject.GetComponent<Wander_Girl>())
 			{
 				gameObject.GetComponent<Wander_Girl>().enabled = true;
 				gameObject.GetComponent<Animation>().Play("run");
@@ -434,7 +434,7 @@ public class runbullet : MonoBehaviour
 		for (int i = 0; i < array2.Length; i++)
 		{
 			GameObject gameObject2 = array2[i];
-			if ((bool)gameObject2.GetComponent<Wander_Girl>())
+			if (gameObject2.GetComponent<Wander_Girl>())
 			{
 				gameObject2.GetComponent<Wander_Girl>().enabled = true;
 				gameObject2.GetComponent<Animation>().Play("run");
@@ -442,7 +442,7 @@ public class runbullet : MonoBehaviour
 			}
 		}
 		PlayAudioClip(soundFire2, base.transform.position, 0.7f);
-		Rigidbody rigidbody = UnityEngine.Object.Instantiate(projectile, base.transform.position, base.transform.rotation) as Rigidbody;
+		Rigidbody rigidbody = UnityEngine.Object.Instantiate(projectile, base.transform.position, base.transform.rotation);
 		if (mainplayer.GetComponent<Camera>().fieldOfView < 60f)
 		{
 			mainplayer.transform.position = new Vector3(mainplayer.transform.position.x, mainplayer.transform.position.y + 1f, mainplayer.transform.position.z);
@@ -461,23 +461,23 @@ public class runbullet : MonoBehaviour
 	private void MilanReal()
 	{
 		enemy = GameObject.FindWithTag("enemy");
-		if ((bool)enemy)
+		if (enemy)
 		{
 			enemy.GetComponent<Animation>().Stop();
 			// The enemy's movement script is disabled while it stays in the scene, so it stops
 			// where it was hit.
 			enemy.GetComponent<momentai>().enabled = false;
 		}
-		if ((bool)enemy && (bool)enemy.GetComponent<magicianai>())
+		if (enemy && enemy.GetComponent<magicianai>())
 		{
 			enemy.GetComponent<magicianai>().speed = 0f;
 		}
-		if ((bool)enemy && (bool)enemy.GetComponent<mayorenemyai>())
+		if (enemy && enemy.GetComponent<mayorenemyai>())
 		{
 			enemy.GetComponent<mayorenemyai>().speed = 0f;
 		}
 		GameObject gameObject = GameObject.FindWithTag("head");
-		if ((bool)gameObject)
+		if (gameObject)
 		{
 			// Assumes the "head" object has a parent that carries momentai and Animation.
 			// Disabling the parent freezes the whole body.
@@ -488,7 +488,7 @@ public class runbullet : MonoBehaviour
         // passes.
         foreach (GameObject gameObject3 in GameObject.FindGameObjectsWithTag("terraceguy"))
 		{
-			if ((bool)gameObject3)
+			if (gameObject3)
 			{
 				gameObject3.GetComponent<Animation>().Stop();
 				// Onfalsecompo is called before the component is disabled.
@@ -505,7 +505,7 @@ public class runbullet : MonoBehaviour
         }
 		PlayAudioClip(soundFire2, base.transform.position, 0.7f);
         // Only the hit variants spawn lastprojectile, and they add almost no extra force (0.01).
-        Rigidbody rigidbody = UnityEngine.Object.Instantiate(lastprojectile, base.transform.position, base.transform.rotation) as Rigidbody;
+        Rigidbody rigidbody = UnityEngine.Object.Instantiate(lastprojectile, base.transform.position, base.transform.rotation);
 		rigidbody.velocity = direction;
 		rigidbody.GetComponent<Rigidbody>().AddForce(base.transform.forward * 0.01f);
 		rigidbody.velocity = base.transform.TransformDirection(0f, 0f, speed);
@@ -573,21 +573,21 @@ public class runbullet : MonoBehaviour
 	private void realBullet2()
 	{
 		enemy = GameObject.FindWithTag("enemy");
-		if ((bool)enemy)
+		if (enemy)
 		{
 			enemy.GetComponent<Animation>().Stop();
 			enemy.GetComponent<momentai>().enabled = false;
 		}
-		if ((bool)enemy && (bool)enemy.GetComponent<magicianai>())
+		if (enemy && enemy.GetComponent<magicianai>())
 		{
 			enemy.GetComponent<magicianai>().speed = 0f;
 		}
-		if ((bool)enemy && (bool)enemy.GetComponent<mayorenemyai>())
+		if (enemy && enemy.GetComponent<mayorenemyai>())
 		{
 			enemy.GetComponent<mayorenemyai>().speed = 0f;
 		}
 		GameObject gameObject = GameObject.FindWithTag("head");
-		if ((bool)gameObject)
+		if (gameObject)
 		{
 			gameObject.transform.parent.GetComponent<momentai>().enabled = false;
 			gameObject.transform.parent.GetComponent<Animation>().Stop();
@@ -600,7 +600,7 @@ public class runbullet : MonoBehaviour
 
         foreach (GameObject gameObject3 in GameObject.FindGameObjectsWithTag("terraceguy"))
 		{
-			if ((bool)gameObject3)
+			if (gameObject3)
 			{
 				gameObject3.GetComponent<Animation>().Stop();
 				gameObject3.GetComponent<clampvalue>().Onfalsecompo();
@@ -610,7 +610,7 @@ public class runbullet : MonoBehaviour
 		// Gun 1 plays soundFire1 on both hit and miss, while gun 0 uses soundFire2 and guns 2 and
 		// 3 use soundFire.
 		PlayAudioClip(soundFire1, base.transform.position, 0.7f);
-        Rigidbody rigidbody = UnityEngine.Object.Instantiate(lastprojectile, base.transform.position, base.transform.rotation) as Rigidbody;
+        Rigidbody rigidbody = UnityEngine.Object.Instantiate(lastprojectile, base.transform.position, base.transform.rotation);
 		rigidbody.velocity = direction;
 		rigidbody.GetComponent<Rigidbody>().AddForce(base.transform.forward * 0.01f);
 		rigidbody.velocity = base.transform.TransformDirection(0f, 0f, speed);
@@ -619,14 +619,14 @@ public class runbullet : MonoBehaviour
 	private IEnumerator normalBullet2()
 	{
 		enemy = GameObject.FindWithTag("enemy");
-		if ((bool)enemy)
+		if (enemy)
 		{
 			enemy.GetComponent<momentai>().movement = -Vector3.back;
 			enemy.GetComponent<momentai>().speed = 3f;
 			enemy.GetComponent<Animation>().Play("run");
 		}
 		GameObject Mrx = GameObject.FindWithTag("mrx");
-		if ((bool)Mrx)
+		if (Mrx)
 		{
 			Mrx.GetComponent<momentai>().speed = 3f;
 			Mrx.GetComponent<Animation>().Play("run");
@@ -635,7 +635,7 @@ public class runbullet : MonoBehaviour
 		for (int i = 0; i < array.Length; i++)
 		{
 			GameObject gameObject = array[i];
-			if ((bool)gameObject.GetComponent<Wander_Girl>())
+			if (gameObject.GetComponent<Wander_Girl>())
 			{
 				gameObject.GetComponent<Wander_Girl>().enabled = true;
 				gameObject.GetComponent<Animation>().Play("run");
@@ -646,7 +646,7 @@ public class runbullet : MonoBehaviour
 		for (int i = 0; i < array2.Length; i++)
 		{
 			GameObject gameObject2 = array2[i];
-			if ((bool)gameObject2.GetComponent<Wander_Girl>())
+			if (gameObject2.GetComponent<Wander_Girl>())
 			{
 				gameObject2.GetComponent<Wander_Girl>().enabled = true;
 				gameObject2.GetComponent<Animation>().Play("run");
@@ -662,7 +662,7 @@ public class runbullet : MonoBehaviour
 			mainplayer.transform.position = new Vector3(mainplayer.transform.position.x, mainplayer.transform.position.y - 1f, mainplayer.transform.position.z);
 		}
 		PlayAudioClip(soundFire1, base.transform.position, 0.7f);
-		Rigidbody rigidbody = UnityEngine.Object.Instantiate(projectile, base.transform.position, base.transform.rotation) as Rigidbody;
+		Rigidbody rigidbody = UnityEngine.Object.Instantiate(projectile, base.transform.position, base.transform.rotation);
 		rigidbody.velocity = direction;
 		rigidbody.GetComponent<Rigidbody>().AddForce(base.transform.forward * 15f);
 		rigidbody.velocity = base.transform.TransformDirection(0f, 0f, speed);
@@ -674,7 +674,7 @@ public class runbullet : MonoBehaviour
 	private IEnumerator normalBullet2Failed()
 	{
 		enemy = GameObject.FindWithTag("enemy");
-		if ((bool)enemy)
+		if (enemy)
 		{
 			enemy.GetComponent<momentai>().movement = -Vector3.back;
 			enemy.GetComponent<momentai>().speed = 3f;
@@ -684,7 +684,7 @@ public class runbullet : MonoBehaviour
 		for (int i = 0; i < array.Length; i++)
 		{
 			GameObject gameObject = array[i];
-			if ((bool)gameObject.GetComponent<Wander_Girl>())
+			if (gameObject.GetComponent<Wander_Girl>())
 			{
 				gameObject.GetComponent<Wander_Girl>().enabled = true;
 				gameObject.GetComponent<Animation>().Play("run");
@@ -695,7 +695,7 @@ public class runbullet : MonoBehaviour
 		for (int i = 0; i < array2.Length; i++)
 		{
 			GameObject gameObject2 = array2[i];
-			if ((bool)gameObject2.GetComponent<Wander_Girl>())
+			if (gameObject2.GetComponent<Wander_Girl>())
 			{
 				gameObject2.GetComponent<Wander_Girl>().enabled = true;
 				gameObject2.GetComponent<Animation>().Play("run");
@@ -710,7 +710,7 @@ public class runbullet : MonoBehaviour
 		}
 		StartCoroutine("waitdelayfailed");
 		PlayAudioClip(soundFire1, base.transform.position, 0.7f);
-		Rigidbody rigidbody = UnityEngine.Object.Instantiate(projectile, base.transform.position, base.transform.rotation) as Rigidbody;
+		Rigidbody rigidbody = UnityEngine.Object.Instantiate(projectile, base.transform.position, base.transform.rotation);
 		rigidbody.velocity = direction;
 		rigidbody.GetComponent<Rigidbody>().AddForce(base.transform.forward * 15f);
 		rigidbody.velocity = base.transform.TransformDirection(0f, 0f, speed);
@@ -778,21 +778,21 @@ public class runbullet : MonoBehaviour
 	private void realBullet3()
 	{
 		enemy = GameObject.FindWithTag("enemy");
-		if ((bool)enemy)
+		if (enemy)
 		{
 			enemy.GetComponent<Animation>().Stop();
 			enemy.GetComponent<momentai>().enabled = false;
 		}
-		if ((bool)enemy && (bool)enemy.GetComponent<magicianai>())
+		if (enemy && enemy.GetComponent<magicianai>())
 		{
 			enemy.GetComponent<magicianai>().speed = 0f;
 		}
-		if ((bool)enemy && (bool)enemy.GetComponent<mayorenemyai>())
+		if (enemy && enemy.GetComponent<mayorenemyai>())
 		{
 			enemy.GetComponent<mayorenemyai>().speed = 0f;
 		}
 		GameObject gameObject = GameObject.FindWithTag("head");
-		if ((bool)gameObject)
+		if (gameObject)
 		{
 			gameObject.transform.parent.GetComponent<momentai>().enabled = false;
 			gameObject.transform.parent.GetComponent<Animation>().Stop();
@@ -804,7 +804,7 @@ public class runbullet : MonoBehaviour
         }
         foreach (GameObject gameObject3 in GameObject.FindGameObjectsWithTag("terraceguy"))
 		{
-			if ((bool)gameObject3)
+			if (gameObject3)
 			{
 				gameObject3.GetComponent<Animation>().Stop();
 				gameObject3.GetComponent<clampvalue>().Onfalsecompo();
@@ -812,7 +812,7 @@ public class runbullet : MonoBehaviour
 			}
 		}
 		PlayAudioClip(soundFire, base.transform.position, 0.7f);
-        Rigidbody rigidbody = UnityEngine.Object.Instantiate(lastprojectile, base.transform.position, base.transform.rotation) as Rigidbody;
+        Rigidbody rigidbody = UnityEngine.Object.Instantiate(lastprojectile, base.transform.position, base.transform.rotation);
 		rigidbody.velocity = direction;
 		rigidbody.GetComponent<Rigidbody>().AddForce(base.transform.forward * 0.01f);
 		rigidbody.velocity = base.transform.TransformDirection(0f, 0f, speed);
@@ -821,14 +821,14 @@ public class runbullet : MonoBehaviour
 	private IEnumerator normalBullet3()
 	{
 		enemy = GameObject.FindWithTag("enemy");
-		if ((bool)enemy)
+		if (enemy)
 		{
 			enemy.GetComponent<momentai>().movement = -Vector3.back;
 			enemy.GetComponent<momentai>().speed = 3f;
 			enemy.GetComponent<Animation>().Play("run");
 		}
 		GameObject gameObject = GameObject.FindWithTag("mrx");
-        if ((bool)gameObject)
+        if (gameObject)
 		{
 			gameObject.GetComponent<momentai>().speed = 3f;
 			gameObject.GetComponent<Animation>().Play("run");
@@ -837,7 +837,7 @@ public class runbullet : MonoBehaviour
 		for (int i = 0; i < array.Length; i++)
 		{
 			GameObject gameObject2 = array[i];
-			if ((bool)gameObject2.GetComponent<Wander_Girl>())
+			if (gameObject2.GetComponent<Wander_Girl>())
 			{
 				gameObject2.GetComponent<Wander_Girl>().enabled = true;
 				gameObject2.GetComponent<Animation>().Play("run");
@@ -848,7 +848,7 @@ public class runbullet : MonoBehaviour
 		for (int i = 0; i < array2.Length; i++)
 		{
 			GameObject gameObject3 = array2[i];
-			if ((bool)gameObject3.GetComponent<Wander_Girl>())
+			if (gameObject3.GetComponent<Wander_Girl>())
 			{
 				gameObject3.GetComponent<Wander_Girl>().enabled = true;
 				gameObject3.GetComponent<Animation>().Play("run");
@@ -862,7 +862,7 @@ public class runbullet : MonoBehaviour
 			mainplayer.transform.position = new Vector3(mainplayer.transform.position.x, mainplayer.transform.position.y - 1f, mainplayer.transform.position.z);
 		}
 		PlayAudioClip(soundFire, base.transform.position, 0.7f);
-		Rigidbody rigidbody = UnityEngine.Object.Instantiate(projectile, base.transform.position, base.transform.rotation) as Rigidbody;
+		Rigidbody rigidbody = UnityEngine.Object.Instantiate(projectile, base.transform.position, base.transform.rotation);
 		rigidbody.velocity = direction;
 		rigidbody.GetComponent<Rigidbody>().AddForce(base.transform.forward * 15f);
 		rigidbody.velocity = base.transform.TransformDirection(0f, 0f, speed);
@@ -874,7 +874,7 @@ public class runbullet : MonoBehaviour
     private IEnumerator normalBullet3Failed()
 	{
 		enemy = GameObject.FindWithTag("enemy");
-		if ((bool)enemy)
+		if (enemy)
 		{
 			enemy.GetComponent<momentai>().movement = -Vector3.back;
 			enemy.GetComponent<momentai>().speed = 3f;
@@ -884,7 +884,7 @@ public class runbullet : MonoBehaviour
 		for (int i = 0; i < array.Length; i++)
 		{
 			GameObject gameObject = array[i];
-			if ((bool)gameObject.GetComponent<Wander_Girl>())
+			if (gameObject.GetComponent<Wander_Girl>())
 			{
 				gameObject.GetComponent<Wander_Girl>().enabled = true;
 				gameObject.GetComponent<Animation>().Play("run");
@@ -895,7 +895,7 @@ public class runbullet : MonoBehaviour
 		for (int i = 0; i < array2.Length; i++)
 		{
 			GameObject gameObject2 = array2[i];
-			if ((bool)gameObject2.GetComponent<Wander_Girl>())
+			if (gameObject2.GetComponent<Wander_Girl>())
 			{
 				gameObject2.GetComponent<Wander_Girl>().enabled = true;
 				gameObject2.GetComponent<Animation>().Play("run");
@@ -910,7 +910,7 @@ public class runbullet : MonoBehaviour
 		}
 		StartCoroutine("waitdelayfailed");
 		PlayAudioClip(soundFire, base.transform.position, 0.7f);
-		Rigidbody rigidbody = UnityEngine.Object.Instantiate(projectile, base.transform.position, base.transform.rotation) as Rigidbody;
+		Rigidbody rigidbody = UnityEngine.Object.Instantiate(projectile, base.transform.position, base.transform.rotation);
 		rigidbody.velocity = direction;
 		rigidbody.GetComponent<Rigidbody>().AddForce(base.transform.forward * 15f);
 		rigidbody.velocity = base.transform.TransformDirection(0f, 0f, speed);
@@ -979,21 +979,21 @@ public class runbullet : MonoBehaviour
 	private void realBullet4()
 	{
 		enemy = GameObject.FindWithTag("enemy");
-		if ((bool)enemy)
+		if (enemy)
 		{
 			enemy.GetComponent<Animation>().Stop();
 			enemy.GetComponent<momentai>().enabled = false;
         }
-		if ((bool)enemy && (bool)enemy.GetComponent<magicianai>())
+		if (enemy && enemy.GetComponent<magicianai>())
 		{
 			enemy.GetComponent<magicianai>().speed = 0f;
 		}
-		if ((bool)enemy && (bool)enemy.GetComponent<mayorenemyai>())
+		if (enemy && enemy.GetComponent<mayorenemyai>())
 		{
 			enemy.GetComponent<mayorenemyai>().speed = 0f;
 		}
 		GameObject gameObject = GameObject.FindWithTag("head");
-		if ((bool)gameObject)
+		if (gameObject)
 		{
 			gameObject.transform.parent.GetComponent<momentai>().enabled = false;
 			gameObject.transform.parent.GetComponent<Animation>().Stop();
@@ -1005,7 +1005,7 @@ public class runbullet : MonoBehaviour
         }
         foreach (GameObject gameObject3 in GameObject.FindGameObjectsWithTag("terraceguy"))
 		{
-			if ((bool)gameObject3)
+			if (gameObject3)
 			{
 				gameObject3.GetComponent<Animation>().Stop();
 				gameObject3.GetComponent<clampvalue>().Onfalsecompo();
@@ -1013,7 +1013,7 @@ public class runbullet : MonoBehaviour
 			}
 		}
 		PlayAudioClip(soundFire, base.transform.position, 0.7f);
-        Rigidbody rigidbody = UnityEngine.Object.Instantiate(lastprojectile, base.transform.position, base.transform.rotation) as Rigidbody;
+        Rigidbody rigidbody = UnityEngine.Object.Instantiate(lastprojectile, base.transform.position, base.transform.rotation);
 		rigidbody.velocity = direction;
 		rigidbody.GetComponent<Rigidbody>().AddForce(base.transform.forward * 0.01f);
 		rigidbody.velocity = base.transform.TransformDirection(0f, 0f, speed);
@@ -1027,14 +1027,14 @@ public class runbullet : MonoBehaviour
 	private void normalBullet4()
 	{
 		enemy = GameObject.FindWithTag("enemy");
-		if ((bool)enemy)
+		if (enemy)
 		{
 			enemy.GetComponent<momentai>().movement = -Vector3.back;
             enemy.GetComponent<momentai>().speed = 3f;
             enemy.GetComponent<Animation>().Play("run");
 		}
         GameObject Mrx = GameObject.FindWithTag("mrx");
-        if ((bool)Mrx)
+        if (Mrx)
         {
             Mrx.GetComponent<momentai>().speed = 3f;
             Mrx.GetComponent<Animation>().Play("run");
@@ -1043,7 +1043,7 @@ public class runbullet : MonoBehaviour
 		for (int i = 0; i < array.Length; i++)
 		{
 			GameObject gameObject = array[i];
-			if ((bool)gameObject.GetComponent<Wander_Girl>())
+			if (gameObject.GetComponent<Wander_Girl>())
 			{
 				gameObject.GetComponent<Wander_Girl>().enabled = true;
 				gameObject.GetComponent<Animation>().Play("run");
@@ -1054,7 +1054,7 @@ public class runbullet : MonoBehaviour
 		for (int i = 0; i < array2.Length; i++)
 		{
 			GameObject gameObject2 = array2[i];
-			if ((bool)gameObject2.GetComponent<Wander_Girl>())
+			if (gameObject2.GetComponent<Wander_Girl>())
 			{
 				gameObject2.GetComponent<Wander_Girl>().enabled = true;
 				gameObject2.GetComponent<Animation>().Play("run");
@@ -1062,7 +1062,7 @@ public class runbullet : MonoBehaviour
 			}
 		}
 		PlayAudioClip(soundFire, base.transform.position, 0.7f);
-		Rigidbody rigidbody = UnityEngine.Object.Instantiate(projectile, base.transform.position, base.transform.rotation) as Rigidbody;
+		Rigidbody rigidbody = UnityEngine.Object.Instantiate(projectile, base.transform.position, base.transform.rotation);
 		rigidbody.velocity = direction;
 		rigidbody.GetComponent<Rigidbody>().AddForce(base.transform.forward * 15f);
 		rigidbody.velocity = base.transform.TransformDirection(0f, 0f, speed);
@@ -1074,7 +1074,7 @@ public class runbullet : MonoBehaviour
 	private void normalBullet4Failed()
 	{
 		enemy = GameObject.FindWithTag("enemy");
-		if ((bool)enemy)
+		if (enemy)
 		{
 			enemy.GetComponent<momentai>().movement = -Vector3.back;
 			enemy.GetComponent<momentai>().speed = 3f;
@@ -1084,7 +1084,7 @@ public class runbullet : MonoBehaviour
 		for (int i = 0; i < array.Length; i++)
 		{
 			GameObject gameObject = array[i];
-			if ((bool)gameObject.GetComponent<Wander_Girl>())
+			if (gameObject.GetComponent<Wander_Girl>())
 			{
 				gameObject.GetComponent<Wander_Girl>().enabled = true;
 				gameObject.GetComponent<Animation>().Play("run");
@@ -1095,7 +1095,7 @@ public class runbullet : MonoBehaviour
 		for (int i = 0; i < array2.Length; i++)
 		{
 			GameObject gameObject2 = array2[i];
-			if ((bool)gameObject2.GetComponent<Wander_Girl>())
+			if (gameObject2.GetComponent<Wander_Girl>())
 			{
 				gameObject2.GetComponent<Wander_Girl>().enabled = true;
 				gameObject2.GetComponent<Animation>().Play("run");
@@ -1104,7 +1104,7 @@ public class runbullet : MonoBehaviour
 		}
 		StartCoroutine("waitdelayfailed");
 		PlayAudioClip(soundFire, base.transform.position, 0.7f);
-		Rigidbody rigidbody = UnityEngine.Object.Instantiate(projectile, base.transform.position, base.transform.rotation) as Rigidbody;
+		Rigidbody rigidbody = UnityEngine.Object.Instantiate(projectile, base.transform.position, base.transform.rotation);
 		rigidbody.velocity = direction;
 		rigidbody.GetComponent<Rigidbody>().AddForce(base.transform.forward * 15f);
 		rigidbody.velocity = base.transform.TransformDirection(0f, 0f, speed);
@@ -1129,7 +1129,7 @@ public class runbullet : MonoBehaviour
 				vector += new Vector3(vector2.x, vector2.y, 0f) * Inaccuracy;
 			}
 			vector = vector.normalized * projMuzzleVelocity;
-			GameObject gameObject = UnityEngine.Object.Instantiate(projPrefab, base.transform.position, base.transform.rotation) as GameObject;
+			GameObject gameObject = UnityEngine.Object.Instantiate(projPrefab, base.transform.position, base.transform.rotation);
 			gameObject.GetComponent<projectileScript>().muzzleVelocity = vector;
 			// Fires only when Time.time is past fireTimer, so the shots are at least RateOfFire
 			// seconds apart.
