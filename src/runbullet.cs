@@ -364,26 +364,26 @@ public class runbullet : MonoBehaviour
 			enemy.GetComponent<momentai>().speed = 3f;
 			enemy.GetComponent<Animation>().Play("run");
 		}
-		GameObject[] array = GameObject.FindGameObjectsWithTag("politician");
-		for (int i = 0; i < array.Length; i++)
+		GameObject[] politicians = GameObject.FindGameObjectsWithTag("politician");
+		for (int i = 0; i < politicians.Length; i++)
 		{
-			GameObject gameObject = array[i];
-			if (gameObject.GetComponent<Wander_Girl>())
+			GameObject politician = politicians[i];
+			if (politician.GetComponent<Wander_Girl>())
 			{
-				gameObject.GetComponent<Wander_Girl>().enabled = true;
-				gameObject.GetComponent<Animation>().Play("run");
-				gameObject.GetComponent<Wander_Girl>().speed = 3f;
+				politician.GetComponent<Wander_Girl>().enabled = true;
+				politician.GetComponent<Animation>().Play("run");
+				politician.GetComponent<Wander_Girl>().speed = 3f;
 			}
 		}
-		GameObject[] array2 = GameObject.FindGameObjectsWithTag("citizen");
-		for (int i = 0; i < array2.Length; i++)
+		GameObject[] citizens = GameObject.FindGameObjectsWithTag("citizen");
+		for (int i = 0; i < citizens.Length; i++)
 		{
-			GameObject gameObject2 = array2[i];
-			if (gameObject2.GetComponent<Wander_Girl>())
+			GameObject citizen = citizens[i];
+			if (citizen.GetComponent<Wander_Girl>())
 			{
-				gameObject2.GetComponent<Wander_Girl>().enabled = true;
-				gameObject2.GetComponent<Animation>().Play("run");
-				gameObject2.GetComponent<Wander_Girl>().speed = 3f;
+				citizen.GetComponent<Wander_Girl>().enabled = true;
+				citizen.GetComponent<Animation>().Play("run");
+				citizen.GetComponent<Wander_Girl>().speed = 3f;
 			}
 		}
 		StartCoroutine("waitdelayfailed");
@@ -413,32 +413,32 @@ public class runbullet : MonoBehaviour
 			enemy.GetComponent<momentai>().speed = 3f;
 			enemy.GetComponent<Animation>().Play("run");
 		}
-		GameObject Mrx = GameObject.FindWithTag("mrx");
-		if (Mrx)
+		GameObject mrx = GameObject.FindWithTag("mrx");
+		if (mrx)
 		{
-			Mrx.GetComponent<momentai>().speed = 3f;
-			Mrx.GetComponent<Animation>().Play("run");
+			mrx.GetComponent<momentai>().speed = 3f;
+			mrx.GetComponent<Animation>().Play("run");
 		}
-		GameObject[] array = GameObject.FindGameObjectsWithTag("politician");
-		for (int i = 0; i < array.Length; i++)
+		GameObject[] politicians = GameObject.FindGameObjectsWithTag("politician");
+		for (int i = 0; i < politicians.Length; i++)
 		{
-			GameObject gameObject = array[i];
-			if (gameObject.GetComponent<Wander_Girl>())
+			GameObject politician = politicians[i];
+			if (politician.GetComponent<Wander_Girl>())
 			{
-				gameObject.GetComponent<Wander_Girl>().enabled = true;
-				gameObject.GetComponent<Animation>().Play("run");
-				gameObject.GetComponent<Wander_Girl>().speed = 3f;
+				politician.GetComponent<Wander_Girl>().enabled = true;
+				politician.GetComponent<Animation>().Play("run");
+				politician.GetComponent<Wander_Girl>().speed = 3f;
 			}
 		}
-		GameObject[] array2 = GameObject.FindGameObjectsWithTag("citizen");
-		for (int i = 0; i < array2.Length; i++)
+		GameObject[] citizens = GameObject.FindGameObjectsWithTag("citizen");
+		for (int i = 0; i < citizens.Length; i++)
 		{
-			GameObject gameObject2 = array2[i];
-			if (gameObject2.GetComponent<Wander_Girl>())
+			GameObject citizen = citizens[i];
+			if (citizen.GetComponent<Wander_Girl>())
 			{
-				gameObject2.GetComponent<Wander_Girl>().enabled = true;
-				gameObject2.GetComponent<Animation>().Play("run");
-				gameObject2.GetComponent<Wander_Girl>().speed = 3f;
+				citizen.GetComponent<Wander_Girl>().enabled = true;
+				citizen.GetComponent<Animation>().Play("run");
+				citizen.GetComponent<Wander_Girl>().speed = 3f;
 			}
 		}
 		PlayAudioClip(soundFire2, base.transform.position, 0.7f);
@@ -476,32 +476,32 @@ public class runbullet : MonoBehaviour
 		{
 			enemy.GetComponent<mayorenemyai>().speed = 0f;
 		}
-		GameObject gameObject = GameObject.FindWithTag("head");
-		if (gameObject)
+		GameObject head = GameObject.FindWithTag("head");
+		if (head)
 		{
 			// Assumes the "head" object has a parent that carries momentai and Animation.
 			// Disabling the parent freezes the whole body.
-			gameObject.transform.parent.GetComponent<momentai>().enabled = false;
-			gameObject.transform.parent.GetComponent<Animation>().Stop();
+			head.transform.parent.GetComponent<momentai>().enabled = false;
+			head.transform.parent.GetComponent<Animation>().Stop();
 		}
         // FindGameObjectsWithTag never returns null entries, so the check inside the loop always
         // passes.
-        foreach (GameObject gameObject3 in GameObject.FindGameObjectsWithTag("terraceguy"))
+        foreach (GameObject terraceGuy in GameObject.FindGameObjectsWithTag("terraceguy"))
 		{
-			if (gameObject3)
+			if (terraceGuy)
 			{
-				gameObject3.GetComponent<Animation>().Stop();
+				terraceGuy.GetComponent<Animation>().Stop();
 				// Onfalsecompo is called before the component is disabled.
-				gameObject3.GetComponent<clampvalue>().Onfalsecompo();
-				gameObject3.GetComponent<clampvalue>().enabled = false;
+				terraceGuy.GetComponent<clampvalue>().Onfalsecompo();
+				terraceGuy.GetComponent<clampvalue>().enabled = false;
 			}
 		}
         // Unlike the miss variants, there is no check for Wander_Girl here, so a "citizen" without
         // Wander_Girl or Animation would throw here.
-        foreach (GameObject grun in GameObject.FindGameObjectsWithTag("citizen"))
+        foreach (GameObject citizen in GameObject.FindGameObjectsWithTag("citizen"))
         {
-            grun.GetComponent<Animation>().Stop();
-            grun.GetComponent<Wander_Girl>().enabled = false;
+            citizen.GetComponent<Animation>().Stop();
+            citizen.GetComponent<Wander_Girl>().enabled = false;
         }
 		PlayAudioClip(soundFire2, base.transform.position, 0.7f);
         // Only the hit variants spawn lastprojectile, and they add almost no extra force (0.01).
@@ -586,25 +586,25 @@ public class runbullet : MonoBehaviour
 		{
 			enemy.GetComponent<mayorenemyai>().speed = 0f;
 		}
-		GameObject gameObject = GameObject.FindWithTag("head");
-		if (gameObject)
+		GameObject head = GameObject.FindWithTag("head");
+		if (head)
 		{
-			gameObject.transform.parent.GetComponent<momentai>().enabled = false;
-			gameObject.transform.parent.GetComponent<Animation>().Stop();
+			head.transform.parent.GetComponent<momentai>().enabled = false;
+			head.transform.parent.GetComponent<Animation>().Stop();
 		}
-        foreach (GameObject grun in GameObject.FindGameObjectsWithTag("citizen"))
+        foreach (GameObject citizen in GameObject.FindGameObjectsWithTag("citizen"))
         {
-            grun.GetComponent<Animation>().Stop();
-            grun.GetComponent<Wander_Girl>().enabled = false;
+            citizen.GetComponent<Animation>().Stop();
+            citizen.GetComponent<Wander_Girl>().enabled = false;
         }
 
-        foreach (GameObject gameObject3 in GameObject.FindGameObjectsWithTag("terraceguy"))
+        foreach (GameObject terraceGuy in GameObject.FindGameObjectsWithTag("terraceguy"))
 		{
-			if (gameObject3)
+			if (terraceGuy)
 			{
-				gameObject3.GetComponent<Animation>().Stop();
-				gameObject3.GetComponent<clampvalue>().Onfalsecompo();
-				gameObject3.GetComponent<clampvalue>().enabled = false;
+				terraceGuy.GetComponent<Animation>().Stop();
+				terraceGuy.GetComponent<clampvalue>().Onfalsecompo();
+				terraceGuy.GetComponent<clampvalue>().enabled = false;
 			}
 		}
 		// Gun 1 plays soundFire1 on both hit and miss, while gun 0 uses soundFire2 and guns 2 and
@@ -625,32 +625,32 @@ public class runbullet : MonoBehaviour
 			enemy.GetComponent<momentai>().speed = 3f;
 			enemy.GetComponent<Animation>().Play("run");
 		}
-		GameObject Mrx = GameObject.FindWithTag("mrx");
-		if (Mrx)
+		GameObject mrx = GameObject.FindWithTag("mrx");
+		if (mrx)
 		{
-			Mrx.GetComponent<momentai>().speed = 3f;
-			Mrx.GetComponent<Animation>().Play("run");
+			mrx.GetComponent<momentai>().speed = 3f;
+			mrx.GetComponent<Animation>().Play("run");
 		}
-		GameObject[] array = GameObject.FindGameObjectsWithTag("politician");
-		for (int i = 0; i < array.Length; i++)
+		GameObject[] politicians = GameObject.FindGameObjectsWithTag("politician");
+		for (int i = 0; i < politicians.Length; i++)
 		{
-			GameObject gameObject = array[i];
-			if (gameObject.GetComponent<Wander_Girl>())
+			GameObject politician = politicians[i];
+			if (politician.GetComponent<Wander_Girl>())
 			{
-				gameObject.GetComponent<Wander_Girl>().enabled = true;
-				gameObject.GetComponent<Animation>().Play("run");
-				gameObject.GetComponent<Wander_Girl>().speed = 3f;
+				politician.GetComponent<Wander_Girl>().enabled = true;
+				politician.GetComponent<Animation>().Play("run");
+				politician.GetComponent<Wander_Girl>().speed = 3f;
 			}
 		}
-		GameObject[] array2 = GameObject.FindGameObjectsWithTag("citizen");
-		for (int i = 0; i < array2.Length; i++)
+		GameObject[] citizens = GameObject.FindGameObjectsWithTag("citizen");
+		for (int i = 0; i < citizens.Length; i++)
 		{
-			GameObject gameObject2 = array2[i];
-			if (gameObject2.GetComponent<Wander_Girl>())
+			GameObject citizen = citizens[i];
+			if (citizen.GetComponent<Wander_Girl>())
 			{
-				gameObject2.GetComponent<Wander_Girl>().enabled = true;
-				gameObject2.GetComponent<Animation>().Play("run");
-				gameObject2.GetComponent<Wander_Girl>().speed = 3f;
+				citizen.GetComponent<Wander_Girl>().enabled = true;
+				citizen.GetComponent<Animation>().Play("run");
+				citizen.GetComponent<Wander_Girl>().speed = 3f;
 			}
 		}
 		// Here the camera kick runs before the sound and the spawn, so the shot appears 0.1
@@ -680,26 +680,26 @@ public class runbullet : MonoBehaviour
 			enemy.GetComponent<momentai>().speed = 3f;
 			enemy.GetComponent<Animation>().Play("run");
 		}
-		GameObject[] array = GameObject.FindGameObjectsWithTag("politician");
-		for (int i = 0; i < array.Length; i++)
+		GameObject[] politicians = GameObject.FindGameObjectsWithTag("politician");
+		for (int i = 0; i < politicians.Length; i++)
 		{
-			GameObject gameObject = array[i];
-			if (gameObject.GetComponent<Wander_Girl>())
+			GameObject politician = politicians[i];
+			if (politician.GetComponent<Wander_Girl>())
 			{
-				gameObject.GetComponent<Wander_Girl>().enabled = true;
-				gameObject.GetComponent<Animation>().Play("run");
-				gameObject.GetComponent<Wander_Girl>().speed = 3f;
+				politician.GetComponent<Wander_Girl>().enabled = true;
+				politician.GetComponent<Animation>().Play("run");
+				politician.GetComponent<Wander_Girl>().speed = 3f;
 			}
 		}
-		GameObject[] array2 = GameObject.FindGameObjectsWithTag("citizen");
-		for (int i = 0; i < array2.Length; i++)
+		GameObject[] citizens = GameObject.FindGameObjectsWithTag("citizen");
+		for (int i = 0; i < citizens.Length; i++)
 		{
-			GameObject gameObject2 = array2[i];
-			if (gameObject2.GetComponent<Wander_Girl>())
+			GameObject citizen = citizens[i];
+			if (citizen.GetComponent<Wander_Girl>())
 			{
-				gameObject2.GetComponent<Wander_Girl>().enabled = true;
-				gameObject2.GetComponent<Animation>().Play("run");
-				gameObject2.GetComponent<Wander_Girl>().speed = 3f;
+				citizen.GetComponent<Wander_Girl>().enabled = true;
+				citizen.GetComponent<Animation>().Play("run");
+				citizen.GetComponent<Wander_Girl>().speed = 3f;
 			}
 		}
 		if (mainplayer.GetComponent<Camera>().fieldOfView < 60f)
@@ -791,24 +791,24 @@ public class runbullet : MonoBehaviour
 		{
 			enemy.GetComponent<mayorenemyai>().speed = 0f;
 		}
-		GameObject gameObject = GameObject.FindWithTag("head");
-		if (gameObject)
+		GameObject head = GameObject.FindWithTag("head");
+		if (head)
 		{
-			gameObject.transform.parent.GetComponent<momentai>().enabled = false;
-			gameObject.transform.parent.GetComponent<Animation>().Stop();
+			head.transform.parent.GetComponent<momentai>().enabled = false;
+			head.transform.parent.GetComponent<Animation>().Stop();
 		}
-        foreach (GameObject grun in GameObject.FindGameObjectsWithTag("citizen"))
+        foreach (GameObject citizen in GameObject.FindGameObjectsWithTag("citizen"))
         {
-            grun.GetComponent<Animation>().Stop();
-            grun.GetComponent<Wander_Girl>().enabled = false;
+            citizen.GetComponent<Animation>().Stop();
+            citizen.GetComponent<Wander_Girl>().enabled = false;
         }
-        foreach (GameObject gameObject3 in GameObject.FindGameObjectsWithTag("terraceguy"))
+        foreach (GameObject terraceGuy in GameObject.FindGameObjectsWithTag("terraceguy"))
 		{
-			if (gameObject3)
+			if (terraceGuy)
 			{
-				gameObject3.GetComponent<Animation>().Stop();
-				gameObject3.GetComponent<clampvalue>().Onfalsecompo();
-				gameObject3.GetComponent<clampvalue>().enabled = false;
+				terraceGuy.GetComponent<Animation>().Stop();
+				terraceGuy.GetComponent<clampvalue>().Onfalsecompo();
+				terraceGuy.GetComponent<clampvalue>().enabled = false;
 			}
 		}
 		PlayAudioClip(soundFire, base.transform.position, 0.7f);
@@ -827,32 +827,32 @@ public class runbullet : MonoBehaviour
 			enemy.GetComponent<momentai>().speed = 3f;
 			enemy.GetComponent<Animation>().Play("run");
 		}
-		GameObject gameObject = GameObject.FindWithTag("mrx");
-        if (gameObject)
+		GameObject mrx = GameObject.FindWithTag("mrx");
+        if (mrx)
 		{
-			gameObject.GetComponent<momentai>().speed = 3f;
-			gameObject.GetComponent<Animation>().Play("run");
+			mrx.GetComponent<momentai>().speed = 3f;
+			mrx.GetComponent<Animation>().Play("run");
 		}
-        GameObject[] array = GameObject.FindGameObjectsWithTag("politician");
-		for (int i = 0; i < array.Length; i++)
+        GameObject[] politicians = GameObject.FindGameObjectsWithTag("politician");
+		for (int i = 0; i < politicians.Length; i++)
 		{
-			GameObject gameObject2 = array[i];
-			if (gameObject2.GetComponent<Wander_Girl>())
+			GameObject politician = politicians[i];
+			if (politician.GetComponent<Wander_Girl>())
 			{
-				gameObject2.GetComponent<Wander_Girl>().enabled = true;
-				gameObject2.GetComponent<Animation>().Play("run");
-				gameObject2.GetComponent<Wander_Girl>().speed = 3f;
+				politician.GetComponent<Wander_Girl>().enabled = true;
+				politician.GetComponent<Animation>().Play("run");
+				politician.GetComponent<Wander_Girl>().speed = 3f;
 			}
 		}
-		GameObject[] array2 = GameObject.FindGameObjectsWithTag("citizen");
-		for (int i = 0; i < array2.Length; i++)
+		GameObject[] citizens = GameObject.FindGameObjectsWithTag("citizen");
+		for (int i = 0; i < citizens.Length; i++)
 		{
-			GameObject gameObject3 = array2[i];
-			if (gameObject3.GetComponent<Wander_Girl>())
+			GameObject citizen = citizens[i];
+			if (citizen.GetComponent<Wander_Girl>())
 			{
-				gameObject3.GetComponent<Wander_Girl>().enabled = true;
-				gameObject3.GetComponent<Animation>().Play("run");
-				gameObject3.GetComponent<Wander_Girl>().speed = 3f;
+				citizen.GetComponent<Wander_Girl>().enabled = true;
+				citizen.GetComponent<Animation>().Play("run");
+				citizen.GetComponent<Wander_Girl>().speed = 3f;
 			}
 		}
 		if (mainplayer.GetComponent<Camera>().fieldOfView < 60f)
@@ -880,26 +880,26 @@ public class runbullet : MonoBehaviour
 			enemy.GetComponent<momentai>().speed = 3f;
 			enemy.GetComponent<Animation>().Play("run");
 		}
-		GameObject[] array = GameObject.FindGameObjectsWithTag("politician");
-		for (int i = 0; i < array.Length; i++)
+		GameObject[] politicians = GameObject.FindGameObjectsWithTag("politician");
+		for (int i = 0; i < politicians.Length; i++)
 		{
-			GameObject gameObject = array[i];
-			if (gameObject.GetComponent<Wander_Girl>())
+			GameObject politician = politicians[i];
+			if (politician.GetComponent<Wander_Girl>())
 			{
-				gameObject.GetComponent<Wander_Girl>().enabled = true;
-				gameObject.GetComponent<Animation>().Play("run");
-				gameObject.GetComponent<Wander_Girl>().speed = 3f;
+				politician.GetComponent<Wander_Girl>().enabled = true;
+				politician.GetComponent<Animation>().Play("run");
+				politician.GetComponent<Wander_Girl>().speed = 3f;
 			}
 		}
-		GameObject[] array2 = GameObject.FindGameObjectsWithTag("citizen");
-		for (int i = 0; i < array2.Length; i++)
+		GameObject[] citizens = GameObject.FindGameObjectsWithTag("citizen");
+		for (int i = 0; i < citizens.Length; i++)
 		{
-			GameObject gameObject2 = array2[i];
-			if (gameObject2.GetComponent<Wander_Girl>())
+			GameObject citizen = citizens[i];
+			if (citizen.GetComponent<Wander_Girl>())
 			{
-				gameObject2.GetComponent<Wander_Girl>().enabled = true;
-				gameObject2.GetComponent<Animation>().Play("run");
-				gameObject2.GetComponent<Wander_Girl>().speed = 3f;
+				citizen.GetComponent<Wander_Girl>().enabled = true;
+				citizen.GetComponent<Animation>().Play("run");
+				citizen.GetComponent<Wander_Girl>().speed = 3f;
 			}
 		}
 		if (mainplayer.GetComponent<Camera>().fieldOfView < 60f)
@@ -992,24 +992,24 @@ public class runbullet : MonoBehaviour
 		{
 			enemy.GetComponent<mayorenemyai>().speed = 0f;
 		}
-		GameObject gameObject = GameObject.FindWithTag("head");
-		if (gameObject)
+		GameObject head = GameObject.FindWithTag("head");
+		if (head)
 		{
-			gameObject.transform.parent.GetComponent<momentai>().enabled = false;
-			gameObject.transform.parent.GetComponent<Animation>().Stop();
+			head.transform.parent.GetComponent<momentai>().enabled = false;
+			head.transform.parent.GetComponent<Animation>().Stop();
 		}
-        foreach (GameObject grun in GameObject.FindGameObjectsWithTag("citizen"))
+        foreach (GameObject citizen in GameObject.FindGameObjectsWithTag("citizen"))
         {
-            grun.GetComponent<Animation>().Stop();
-            grun.GetComponent<Wander_Girl>().enabled = false;
+            citizen.GetComponent<Animation>().Stop();
+            citizen.GetComponent<Wander_Girl>().enabled = false;
         }
-        foreach (GameObject gameObject3 in GameObject.FindGameObjectsWithTag("terraceguy"))
+        foreach (GameObject terraceGuy in GameObject.FindGameObjectsWithTag("terraceguy"))
 		{
-			if (gameObject3)
+			if (terraceGuy)
 			{
-				gameObject3.GetComponent<Animation>().Stop();
-				gameObject3.GetComponent<clampvalue>().Onfalsecompo();
-				gameObject3.GetComponent<clampvalue>().enabled = false;
+				terraceGuy.GetComponent<Animation>().Stop();
+				terraceGuy.GetComponent<clampvalue>().Onfalsecompo();
+				terraceGuy.GetComponent<clampvalue>().enabled = false;
 			}
 		}
 		PlayAudioClip(soundFire, base.transform.position, 0.7f);
@@ -1033,32 +1033,32 @@ public class runbullet : MonoBehaviour
             enemy.GetComponent<momentai>().speed = 3f;
             enemy.GetComponent<Animation>().Play("run");
 		}
-        GameObject Mrx = GameObject.FindWithTag("mrx");
-        if (Mrx)
+        GameObject mrx = GameObject.FindWithTag("mrx");
+        if (mrx)
         {
-            Mrx.GetComponent<momentai>().speed = 3f;
-            Mrx.GetComponent<Animation>().Play("run");
+            mrx.GetComponent<momentai>().speed = 3f;
+            mrx.GetComponent<Animation>().Play("run");
         }
-		GameObject[] array = GameObject.FindGameObjectsWithTag("politician");
-		for (int i = 0; i < array.Length; i++)
+		GameObject[] politicians = GameObject.FindGameObjectsWithTag("politician");
+		for (int i = 0; i < politicians.Length; i++)
 		{
-			GameObject gameObject = array[i];
-			if (gameObject.GetComponent<Wander_Girl>())
+			GameObject politician = politicians[i];
+			if (politician.GetComponent<Wander_Girl>())
 			{
-				gameObject.GetComponent<Wander_Girl>().enabled = true;
-				gameObject.GetComponent<Animation>().Play("run");
-				gameObject.GetComponent<Wander_Girl>().speed = 3f;
+				politician.GetComponent<Wander_Girl>().enabled = true;
+				politician.GetComponent<Animation>().Play("run");
+				politician.GetComponent<Wander_Girl>().speed = 3f;
 			}
 		}
-		GameObject[] array2 = GameObject.FindGameObjectsWithTag("citizen");
-		for (int i = 0; i < array2.Length; i++)
+		GameObject[] citizens = GameObject.FindGameObjectsWithTag("citizen");
+		for (int i = 0; i < citizens.Length; i++)
 		{
-			GameObject gameObject2 = array2[i];
-			if (gameObject2.GetComponent<Wander_Girl>())
+			GameObject citizen = citizens[i];
+			if (citizen.GetComponent<Wander_Girl>())
 			{
-				gameObject2.GetComponent<Wander_Girl>().enabled = true;
-				gameObject2.GetComponent<Animation>().Play("run");
-				gameObject2.GetComponent<Wander_Girl>().speed = 3f;
+				citizen.GetComponent<Wander_Girl>().enabled = true;
+				citizen.GetComponent<Animation>().Play("run");
+				citizen.GetComponent<Wander_Girl>().speed = 3f;
 			}
 		}
 		PlayAudioClip(soundFire, base.transform.position, 0.7f);
@@ -1080,26 +1080,26 @@ public class runbullet : MonoBehaviour
 			enemy.GetComponent<momentai>().speed = 3f;
 			enemy.GetComponent<Animation>().Play("run");
 		}
-		GameObject[] array = GameObject.FindGameObjectsWithTag("politician");
-		for (int i = 0; i < array.Length; i++)
+		GameObject[] politicians = GameObject.FindGameObjectsWithTag("politician");
+		for (int i = 0; i < politicians.Length; i++)
 		{
-			GameObject gameObject = array[i];
-			if (gameObject.GetComponent<Wander_Girl>())
+			GameObject politician = politicians[i];
+			if (politician.GetComponent<Wander_Girl>())
 			{
-				gameObject.GetComponent<Wander_Girl>().enabled = true;
-				gameObject.GetComponent<Animation>().Play("run");
-				gameObject.GetComponent<Wander_Girl>().speed = 3f;
+				politician.GetComponent<Wander_Girl>().enabled = true;
+				politician.GetComponent<Animation>().Play("run");
+				politician.GetComponent<Wander_Girl>().speed = 3f;
 			}
 		}
-		GameObject[] array2 = GameObject.FindGameObjectsWithTag("citizen");
-		for (int i = 0; i < array2.Length; i++)
+		GameObject[] citizens = GameObject.FindGameObjectsWithTag("citizen");
+		for (int i = 0; i < citizens.Length; i++)
 		{
-			GameObject gameObject2 = array2[i];
-			if (gameObject2.GetComponent<Wander_Girl>())
+			GameObject citizen = citizens[i];
+			if (citizen.GetComponent<Wander_Girl>())
 			{
-				gameObject2.GetComponent<Wander_Girl>().enabled = true;
-				gameObject2.GetComponent<Animation>().Play("run");
-				gameObject2.GetComponent<Wander_Girl>().speed = 3f;
+				citizen.GetComponent<Wander_Girl>().enabled = true;
+				citizen.GetComponent<Animation>().Play("run");
+				citizen.GetComponent<Wander_Girl>().speed = 3f;
 			}
 		}
 		StartCoroutine("waitdelayfailed");
@@ -1119,18 +1119,18 @@ public class runbullet : MonoBehaviour
 		Debug.DrawLine(base.transform.position, base.transform.position + base.transform.forward, Color.red);
 		if (Time.time > fireTimer)
 		{
-			Vector3 vector = base.transform.forward;
+			Vector3 velocity = base.transform.forward;
 			// Adds a random offset of up to Inaccuracy on the local X and Y. Normalizing
 			// afterwards keeps the speed at projMuzzleVelocity. For example, an offset of (0.05,
 			// 0) on forward (0, 0, 1) tilts the shot by about 2.9 degrees.
 			if (Inaccuracy != 0f)
 			{
-				Vector2 vector2 = UnityEngine.Random.insideUnitCircle;
-				vector += new Vector3(vector2.x, vector2.y, 0f) * Inaccuracy;
+				Vector2 offset = UnityEngine.Random.insideUnitCircle;
+				velocity += new Vector3(offset.x, offset.y, 0f) * Inaccuracy;
 			}
-			vector = vector.normalized * projMuzzleVelocity;
-			GameObject gameObject = UnityEngine.Object.Instantiate(projPrefab, base.transform.position, base.transform.rotation);
-			gameObject.GetComponent<projectileScript>().muzzleVelocity = vector;
+			velocity = velocity.normalized * projMuzzleVelocity;
+			GameObject shot = UnityEngine.Object.Instantiate(projPrefab, base.transform.position, base.transform.rotation);
+			shot.GetComponent<projectileScript>().muzzleVelocity = velocity;
 			// Fires only when Time.time is past fireTimer, so the shots are at least RateOfFire
 			// seconds apart.
 			fireTimer = Time.time + RateOfFire;
@@ -1143,9 +1143,9 @@ public class runbullet : MonoBehaviour
 	/// </summary>
 	private AudioSource PlayAudioClip(AudioClip clip, Vector3 position, float volume)
 	{
-		GameObject gameObject = new GameObject("One shot audio");
-		gameObject.transform.position = position;
-		AudioSource audioSource = gameObject.AddComponent<AudioSource>();
+		GameObject audioObject = new GameObject("One shot audio");
+		audioObject.transform.position = position;
+		AudioSource audioSource = audioObject.AddComponent<AudioSource>();
 		audioSource.clip = clip;
 		audioSource.volume = volume;
 		// The pitch above 1 makes playback slightly faster than clip.length. Destroying the object
@@ -1154,7 +1154,7 @@ public class runbullet : MonoBehaviour
 		audioSource.Play();
 		// A null clip throws here after the object has been created, so the object is never
 		// destroyed.
-		UnityEngine.Object.Destroy(gameObject, clip.length);
+		UnityEngine.Object.Destroy(audioObject, clip.length);
 		return audioSource;
 	}
 }
