@@ -9,7 +9,7 @@ public class clampvalue : MonoBehaviour
 {
 
 		Vector3 pointB, pointA;
-		bool iiii;
+		bool frozen;
 		// Use this for initialization
 		IEnumerator Start ()
 		{
@@ -28,9 +28,9 @@ public class clampvalue : MonoBehaviour
 				// clamps any overshoot past 1, so each leg ends exactly on endPos.
 				float rate = 1.0f / time;
 				while (i < 1.0f) {
-						// While iiii is set, i stops growing and the loop keeps yielding, so the
+						// While frozen is set, i stops growing and the loop keeps yielding, so the
 						// walk freezes mid-leg.
-						if (!iiii) {
+						if (!frozen) {
 								i += Time.deltaTime * rate;
 								thisTransform.position = Vector3.Lerp (startPos, endPos, i);
 								transform.LookAt (endPos);
@@ -40,10 +40,10 @@ public class clampvalue : MonoBehaviour
 		}
 
 		/// <summary>
-		/// Freezes the walk. Nothing shown here clears iiii again.
+		/// Freezes the walk. Nothing shown here clears frozen again.
 		/// </summary>
 		public void Onfalsecompo ()
 		{
-				iiii = true;
+				frozen = true;
 		}
 }
