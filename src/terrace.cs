@@ -5,12 +5,12 @@ public class terrace : MonoBehaviour {
 	public GameObject frnd;
 	void OnCollisionEnter(Collision col) {
 		if (col.gameObject.tag == "playerbullet") {
-			GameObject[] tg=GameObject.FindGameObjectsWithTag("citizen");
-			foreach(GameObject gm in tg){
+			GameObject[] citizens=GameObject.FindGameObjectsWithTag("citizen");
+			foreach(GameObject citizen in citizens){
 				// Skips entries that are already destroyed.
-				if(gm){
-					gm.GetComponent<Animation>().Play();
-					gm.GetComponent<Wander_Girl>().enabled=true;
+				if(citizen){
+					citizen.GetComponent<Animation>().Play();
+					citizen.GetComponent<Wander_Girl>().enabled=true;
 				}
 			}
 			frnd.GetComponent<Animation>().Play("death");
@@ -33,15 +33,15 @@ public class terrace : MonoBehaviour {
 		cam.GetComponent<Camera>().enabled=true;
 		GameObject maincanvas=GameObject.FindGameObjectWithTag("maincanvas");       
 		maincanvas.GetComponent<Canvas>().enabled=true;
-		GameObject[] tg=GameObject.FindGameObjectsWithTag("terraceguy");
-		for(int i= 0; i < tg.Length; i ++){
-			GameObject gm = tg[i] ;
+		GameObject[] terraceGuys=GameObject.FindGameObjectsWithTag("terraceguy");
+		for(int i= 0; i < terraceGuys.Length; i ++){
+			GameObject terraceGuy = terraceGuys[i] ;
 			// Only terrace guys whose clampvalue is disabled are switched on and set walking; guys
 			// already walking keep their current animation.
-			if(gm.GetComponent<clampvalue>()){
-				if((gm.GetComponent<clampvalue>().enabled==false)){
-				gm.GetComponent<clampvalue>().enabled=true;
-				gm.GetComponent<Animation>().Play("walk");
+			if(terraceGuy.GetComponent<clampvalue>()){
+				if((terraceGuy.GetComponent<clampvalue>().enabled==false)){
+				terraceGuy.GetComponent<clampvalue>().enabled=true;
+				terraceGuy.GetComponent<Animation>().Play("walk");
 				}
 			}
 		}

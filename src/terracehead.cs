@@ -5,10 +5,10 @@ public class terracehead : MonoBehaviour {
 	public GameObject enemy;
 	void OnCollisionEnter(Collision col) {
 		if (col.gameObject.tag == "playerbullet") {
-			GameObject[] tg=GameObject.FindGameObjectsWithTag("citizen");
-			foreach(GameObject gm in tg){
-				gm.GetComponent<Animation>().Play();
-				gm.GetComponent<Wander_Girl>().enabled=true;
+			GameObject[] citizens=GameObject.FindGameObjectsWithTag("citizen");
+			foreach(GameObject citizen in citizens){
+				citizen.GetComponent<Animation>().Play();
+				citizen.GetComponent<Wander_Girl>().enabled=true;
 			}
 			GameObject obj = GameObject.FindWithTag("headshottxt");       
 			obj.GetComponent<Text>().text="爆头！";

@@ -31,10 +31,10 @@ public class terroristhostage : MonoBehaviour {
 	{
 		yield return new WaitForSeconds (3f);
 		// Each object tagged madguy has its parent destroyed along with the hostage.
-		GameObject[] tg=GameObject.FindGameObjectsWithTag("madguy");
-		for(int i= 0; i < tg.Length; i ++){
-			GameObject gm = tg[i] ;
-				Destroy(gm.transform.parent.gameObject);
+		GameObject[] madguys=GameObject.FindGameObjectsWithTag("madguy");
+		for(int i= 0; i < madguys.Length; i ++){
+			GameObject madguy = madguys[i] ;
+				Destroy(madguy.transform.parent.gameObject);
 		}
 
 		Destroy(transform.parent.gameObject);
