@@ -131,7 +131,6 @@ public class choosemission : MonoBehaviour {
 		if(effect)  {
 			effect.GetComponent<BGSound>().btSoundstart();
 		}
-		var ads = GameObject.Find("ads");
 		UnityEngine.Debug.Log ("返回--" + GlobalBackName.name);
 		// The scene to return to comes entirely from GlobalBackName.name.
 		Application.LoadLevel(GlobalBackName.name);

@@ -44,7 +44,6 @@ public class rotateobject : MonoBehaviour
 				Vector2 touchPos = new Vector2 (Input.GetTouch (0).position.x, Screen.height - Input.GetTouch (0).position.y);
 				if (!(myRect.Contains(touchPos))&&!(myRect1.Contains(touchPos))) 
 				{
-					Touch tb = Input.GetTouch (0);
 					Vector2 delt = (Input.GetTouch (0)).deltaPosition;
 
 					// Any zoomed view below 40 degrees aims at speed 3 instead of 30/25.
@@ -77,7 +76,6 @@ public class rotateobject : MonoBehaviour
 			if (Input.GetTouch (0).phase == TouchPhase.Stationary || Input.GetTouch (0).phase == TouchPhase.Moved) 
 			{
 				if (Input.GetTouch (1).phase == TouchPhase.Moved) {
-					Touch tb = Input.GetTouch (1);
 					Vector2 delt = (Input.GetTouch (1)).deltaPosition;
 
 					if (maincamera.fieldOfView < 40.0f || maincamera.fieldOfView==15.0f) {
